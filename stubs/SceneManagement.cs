@@ -1,6 +1,4 @@
 // Stand-in for Unity's scenes: the host's builder makes each one's objects.
-namespace UnityEngine.Events { }
-
 namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
